@@ -30,7 +30,7 @@ namespace IVideo.Example
         public short Revise { get { return 0; } }
         public uint Longitude { get { return 0; } }
         public uint Latitude { get { return 0; } }
-        public uint High { get { return 0; } }
+        public int High { get { return 0; } }
 
         // 抓拍文件
         public string SnapFile { get { return AreaName + "_" + DeviceName + ".png"; } }

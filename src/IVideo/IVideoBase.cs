@@ -87,7 +87,7 @@ namespace IVideo
         /// <summary>
         /// 海拔高度 -410 到 +8500 ( 单位 : 米 )
         /// </summary>
-        uint High { get; }
+        int High { get; }
 
         /// <summary>
         /// 初始化
